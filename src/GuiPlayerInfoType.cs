@@ -1,0 +1,52 @@
+using System;
+/// <summary>
+/// There is no none member: GPI_COINS is 0, so an unset field shows coins. The values run to
+/// GPI_GLES_VERSION at 39.
+/// </summary>
+[System.Serializable]
+public enum GuiPlayerInfoType
+{
+    GPI_COINS,
+    GPI_GEMS,
+    GPI_XP,
+    GPI_SCORE_MP,
+    GPI_ENERGY_FUEL,
+    GPI_SCORE_ARCADE,
+    GPI_SCORE_SURVIVAL,
+    GPI_EVENT_POINTS,
+    GPI_PLANE_NAME,
+    GPI_PLANE_HEALTH,
+    GPI_PLANE_ARMOR,
+    GPI_PLANE_ATTACK_POWER,
+    GPI_SURVIVAL_DISTANCE,
+    GPI_SURVIVAL_MAX_DISTANCE,
+    GPI_SURVIVAL_DISTANCE_AND_MAX_DISTANCE,
+    GPI_SURVIVAL_SCORE_AND_MAX_SCORE,
+    GPI_STARS,
+    GPI_SCREEN_RESOLUTION,
+    GPI_CURRENT_RANK_POINTS,
+    GPI_NEXT_RANK_POINTS,
+    GPI_RANK,
+    GPI_TARGET_FPS,
+    GPI_CANNON_LEVEL,
+    GPI_TESTER_PASSED_MISSIONS_CNT,
+    GPI_PLAYER_PHOTO,
+    GPI_PLAYER_RANK_PHOTO,
+    GPI_PLAYER_NEXT_RANK_PHOTO,
+    GPI_PLAYER_RANK_NAME,
+    GPI_NEXT_RANK,
+    GPI_AIR_ENEMY,
+    GPI_GROUND_ENEMY,
+    GPI_HOUSE,
+    GPI_VERSION,
+    GPI_MONO_HEAP,
+    GPI_MONEY_COUNTER,
+    GPI_INGOTS_COUNTER,
+    GPI_LEVEL_NAME,
+    /// <summary>
+    /// The _ON_ENABLE members (37, 38) are separate values from the plain counters (34, 35).
+    /// </summary>
+    GPI_MONEY_COUNTER_ON_ENABLE,
+    GPI_INGOTS_COUNTER_ON_ENABLE,
+    GPI_GLES_VERSION
+}
