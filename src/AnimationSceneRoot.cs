@@ -11,6 +11,7 @@ public class AnimationSceneRoot : MonoBehaviour{
 	public static void ClearStaticData(){
 		s_scene_root = null;
 		globals.s_level_static_batching_count = 0;
+		globals.s_level_static_batching_time = 0;
 	}
 	
 	/// <summary>
