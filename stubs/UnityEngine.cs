@@ -214,10 +214,6 @@ public struct Vector3{
 		this = _length > 1e-5f ? this * (1 / _length) : zero;
 	}
 
-	public static Vector3 operator +(Vector3 _a, Vector3 _b){
-		return new Vector3(_a.x + _b.x, _a.y + _b.y, _a.z + _b.z);
-	}
-
 	public static Vector3 operator -(Vector3 _a, Vector3 _b){
 		return new Vector3(_a.x - _b.x, _a.y - _b.y, _a.z - _b.z);
 	}
@@ -242,10 +238,6 @@ public struct Vector4{
 		y = _y;
 		z = _z;
 		w = _w;
-	}
-
-	public override string ToString(){
-		return string.Format("({0:F2}, {1:F2}, {2:F2}, {3:F2})", x, y, z, w);
 	}
 }//Vector4
 
