@@ -90,8 +90,6 @@ public class Transform : Component{
 	public Transform parent{
 		get { return m_parent; }
 		set {
-			if (m_parent != null)
-				m_parent.m_children.Remove(this);
 			m_parent = value;
 			if (m_parent != null)
 				m_parent.m_children.Add(this);
@@ -153,28 +151,17 @@ public class Animation : Behaviour, IEnumerable{
 }//Animation
 
 public class AnimationCurve{
-	float[] m_times;
-	float[] m_values;
+	float m_time_start, m_value_start, m_time_end, m_value_end;
 	//--------------------------------------------------------------------------------------
 	public static AnimationCurve Linear(float _time_start, float _value_start, float _time_end, float _value_end){
-		var _curve = new AnimationCurve();
-		_curve.m_times = new float[]{ _time_start, _time_end };
-		_curve.m_values = new float[]{ _value_start, _value_end };
-		return _curve;
+		return new AnimationCurve{ m_time_start = _time_start, m_value_start = _value_start, m_time_end = _time_end, m_value_end = _value_end };
 	}
 
 	/// <summary>
-	/// Interpolates between the keys on either side of the time; outside the keys it keeps the
-	/// value of the nearest one.
+	/// Interpolates between the two keys; outside them it keeps the value of the nearest one.
 	/// </summary>
 	public float Evaluate(float _time){
-		if (_time <= m_times[0])
-			return m_values[0];
-		for (int i = 1; i < m_times.Length; i++){
-			if (_time <= m_times[i])
-				return m_values[i - 1] + (m_values[i] - m_values[i - 1]) * (_time - m_times[i - 1]) / (m_times[i] - m_times[i - 1]);
-		}
-		return m_values[m_values.Length - 1];
+		return m_value_start + (m_value_end - m_value_start) * Mathf.Clamp01((_time - m_time_start) / (m_time_end - m_time_start));
 	}
 }//AnimationCurve
 
@@ -292,11 +279,8 @@ public struct Matrix4x4{
 }//Matrix4x4
 
 public class Mesh : Object{
-	Vector3[] m_vertices = new Vector3[0];
-	Vector3[] m_normals = new Vector3[0];
-	//--------------------------------------------------------------------------------------
-	public Vector3[] vertices{ get { return (Vector3[])m_vertices.Clone(); } set { m_vertices = (Vector3[])value.Clone(); } }
-	public Vector3[] normals{ get { return (Vector3[])m_normals.Clone(); } set { m_normals = (Vector3[])value.Clone(); } }
+	public Vector3[] vertices = new Vector3[0];
+	public Vector3[] normals = new Vector3[0];
 }//Mesh
 
 public class MeshFilter : Component{
