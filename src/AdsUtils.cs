@@ -68,12 +68,13 @@ public class AdsUtils : MonoBehaviour{
 	}
 
 	/// <summary>
-	/// Drops the reference without hiding or destroying the banner, so the next ShowAds builds a
-	/// new one.
+	/// Destroys the banner and drops the reference, so the next ShowAds builds a new one.
 	/// </summary>
 	public static void ClearBannerView(){
 		if (!globals.HasAds())
 			return;//no ads
+		if (s_banner_view != null)
+			s_banner_view.Destroy();
 		s_banner_view = null;
 	}
 

@@ -62,7 +62,8 @@ public virtual void OnRenderImage(RenderTexture source, RenderTexture destinatio
     if (RenderSettingsMy.s_instance != null && RenderSettingsMy.s_instance.GetQualityInfo() != null && !RenderSettingsMy.s_instance.GetQualityInfo().use_bloom) enabled = false;
     else { 
         if (!enabled) return;
-        if (!apply) return;
+        // OnDisable destroyed the material; enabled again, it is made anew.
+        if (!apply) CreateMaterials();
         // The buffers are a quarter of the source size in each dimension, so 1920x1080 gives
         // 480x270.
         RenderTexture downsampled = RenderTexture.GetTemporary(source.width / 4, source.height / 4, 0, rtFormat);

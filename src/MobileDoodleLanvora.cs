@@ -53,8 +53,8 @@ public virtual void OnDisable() {
     }
 }
 public virtual void OnPreRender() { 
-    // Draws nothing once OnDisable has destroyed the material or when it was never created.
-    if (!apply) return;
+    // OnDisable destroyed the material; enabled again, it is made anew.
+    if (!apply) CreateMaterials();
     if (render_texture) {
         apply.SetTexture("_Blur", render_texture);
         // A null destination writes into the current render target before the scene is drawn.

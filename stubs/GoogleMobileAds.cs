@@ -1,6 +1,6 @@
 // Stand-in for the mobile ads SDK (GoogleMobileAds.Api): no network and nothing drawn. A loaded
-// banner is on screen until hidden; an interstitial is loaded after LoadAd, shown by Show and gone
-// after Destroy. Each keeps what it was handed in public fields.
+// banner is on screen until hidden or destroyed; an interstitial is loaded after LoadAd, shown by
+// Show and gone after Destroy. Each keeps what it was handed in public fields.
 using System.Collections.Generic;
 
 namespace GoogleMobileAds.Api{
@@ -36,6 +36,7 @@ public class BannerView{
 	public AdPosition position;
 	public AdRequest request;
 	public bool on_screen;
+	public bool destroyed;
 	//--------------------------------------------------------------------------------------
 	public BannerView(string _ad_unit_id, AdSize _size, AdPosition _position){
 		ad_unit_id = _ad_unit_id;
@@ -54,6 +55,12 @@ public class BannerView{
 
 	public void Hide(){
 		on_screen = false;
+	}
+
+	public void Destroy(){
+		destroyed = true;
+		on_screen = false;
+		request = null;
 	}
 }//BannerView
 

@@ -84,7 +84,7 @@ public class AdsTests{
 	}
 
 	[Fact]
-	public void ClearBannerViewMakesTheNextShowAdsBuildANewView(){
+	public void ClearBannerViewDestroysTheViewAndTheNextShowAdsBuildsANewOne(){
 		AdsUtils.s_ads_banner_delay_cnt = 0;
 		AdsUtils.ShowAds();
 		var _banner = AdsUtils.s_banner_view;
@@ -92,6 +92,8 @@ public class AdsTests{
 		AdsUtils.ShowAds();
 		Assert.NotSame(_banner, AdsUtils.s_banner_view);
 		Assert.True(AdsUtils.s_banner_view.on_screen);
+		Assert.True(_banner.destroyed);
+		Assert.False(_banner.on_screen);
 	}
 
 	[Fact]

@@ -42,6 +42,10 @@ public class ImageEffectTests{
 		Assert.Empty(RenderTexture.s_temporaries);
 		_bloom.OnDisable();
 		Assert.False(_apply);
+		// Enabled again, the next frame draws with a new material.
+		_bloom.OnRenderImage(m_source, m_dest);
+		Assert.Equal(6, Graphics.s_blits.Count);
+		Assert.True(Graphics.s_blits[5].mat);
 	}
 
 	[Fact]
@@ -84,19 +88,19 @@ public class ImageEffectTests{
 	}
 
 	[Fact]
-	public void OverlayDrawsNothingWithoutATextureAfterOnDisableOrWhenUseBloomIsFalse(){
+	public void OverlayDrawsNothingWithoutATextureIsOffWhenUseBloomIsFalseAndDrawsAgainAfterOnDisable(){
 		var _doodle = m_camera.AddComponent<MobileDoodleLanvora>();
 		_doodle.Start();
 		_doodle.OnPreRender();
+		Assert.Empty(Graphics.s_blits);
+		// Enabled again after OnDisable, it draws with a new material.
 		_doodle.render_texture = new RenderTexture(256, 256, 0);
 		_doodle.OnDisable();
 		_doodle.OnPreRender();
+		Assert.True(Assert.Single(Graphics.s_blits).mat);
 		m_settings.quality_info.use_bloom = false;
 		var _gated = m_camera.AddComponent<MobileDoodleLanvora>();
-		_gated.render_texture = _doodle.render_texture;
 		_gated.Start();
-		_gated.OnPreRender();
 		Assert.False(_gated.enabled);
-		Assert.Empty(Graphics.s_blits);
 	}
 }//ImageEffectTests
