@@ -60,7 +60,6 @@ public class BannerView{
 	public void Destroy(){
 		destroyed = true;
 		on_screen = false;
-		request = null;
 	}
 }//BannerView
 
