@@ -49,9 +49,9 @@ public class AnimationSceneRoot : MonoBehaviour{
 				var normals = mesh.normals;
 				if (normals.Length != number)
 					normals = new Vector3[number];
-				Matrix4x4 localToWorld = gobj.transform.localToWorldMatrix;;
+				Matrix4x4 localToWorld = gobj.transform.localToWorldMatrix;
 				if (_scene_euler_rot_y != 0)
-					localToWorld = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.Euler(0, _scene_euler_rot_y, 0), Vector3.one) * localToWorld;
+					localToWorld = Matrix4x4.TRS(Vector3.zero, Quaternion.Euler(0, _scene_euler_rot_y, 0), Vector3.one) * localToWorld;
 				float _min_y = 100000;
 				float _max_y = -100000;
 				for (var i = 0; i < number; i++){
@@ -68,7 +68,7 @@ public class AnimationSceneRoot : MonoBehaviour{
 					Vector3 wpos = localToWorld.MultiplyPoint(vertices[i]);
 					float _color = Mathf.Clamp01((wpos.y - _min_y) / (_max_y - _min_y));
 					Vector3 _wind = 
-						localToWorld.MultiplyPoint(new Vector3(0, 0, 0)) - wpos;
+						localToWorld.MultiplyPoint(Vector3.zero) - wpos;
 					_wind.y = 0;
 					// Scales by 0.1 and caps the length at 1. A vertex 5 units from the pivot gets
 					// 0.5, and one 20 units away is capped at 1.
