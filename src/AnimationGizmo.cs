@@ -12,13 +12,11 @@ public class AnimationGizmo : MonoBehaviour{
 	/// </summary>
 	public virtual void OnDrawGizmos(){
 		DrawGizmoInternal(Vector3.zero, false, null);
-		return;
 	}
 	
 	public virtual void OnDrawGizmosSelected(){
 		DrawGizmoInternal(new Vector3(0, 0, 0.5f), true, null);
 		DrawGizmoInternal(new Vector3(0, 0, -0.5f), true, null);
-		return;
 	}
 
 	/// <summary>
